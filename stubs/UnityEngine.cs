@@ -53,7 +53,7 @@ namespace UnityEngine {
 		public static void Frame(float seconds) {
 			clock += seconds;
 			foreach (var i in invokes.FindAll(i => i.at <= clock)) { invokes.Remove(i); i.script.Call(i.method); }
-			foreach (var m in GameObject.scene.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
+			foreach (var m in GameObject.scene.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
 				if (m.enabled && m.gameObject.activeInHierarchy) {
 					if (!m.started) m.Call("Start");
 					m.started = true;
